@@ -52,8 +52,8 @@ namespace VnKey
         public frmDangky(bool isExit)
         {
             InitializeComponent();
-            InitRegForm();
             CbbLoaiDK.SelectedIndex = 0;
+            InitRegForm();
             isExitcode = isExit;
         }
 
