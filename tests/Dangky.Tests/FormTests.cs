@@ -14,6 +14,11 @@ namespace VnKey.Tests
             return (T)form.Controls[name];
         }
 
+        internal static string Status(Form form)
+        {
+            return ((StatusStrip)form.Controls["statusStrip1"]).Items["lbMsg"].Text;
+        }
+
         public void Dispose()
         {
             File.Delete(ProcessReg.RegFile);
