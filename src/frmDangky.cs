@@ -132,28 +132,28 @@ namespace VnKey
 
             if (string.IsNullOrEmpty(mail) || !CheckMail.ValidateEmailAddress(mail))
             {
-                DialogResult dk = MessageBox.Show("Lỗi địa chỉ Email", "Thông báo");
+                MessageBox.Show("Lỗi địa chỉ Email", "Thông báo");
                 txtEmail.Focus();
                 return;
             }
 
             if (string.IsNullOrEmpty(txtCusName.Text))
             {
-                DialogResult dk = MessageBox.Show("Đề nghị nhập tên tổ chức/cá nhân", "Thông báo");
+                MessageBox.Show("Đề nghị nhập tên tổ chức/cá nhân", "Thông báo");
                 txtCusName.Focus();
                 return;
             }
 
             if (string.IsNullOrEmpty(txtDienthoai.Text))
             {
-                DialogResult dk = MessageBox.Show("Đề nghị nhập số điện thoại", "Thông báo");
+                MessageBox.Show("Đề nghị nhập số điện thoại", "Thông báo");
                 txtDienthoai.Focus();
                 return;
             }
 
             if (CbbLoaiDK.SelectedIndex < 0)
             {
-                DialogResult dk = MessageBox.Show("Đề nghị chọn sản phẩm", "Thông báo");
+                MessageBox.Show("Đề nghị chọn sản phẩm", "Thông báo");
                 CbbLoaiDK.Focus();
                 return;
             }
@@ -185,7 +185,7 @@ namespace VnKey
                     EmailModel objMail = new EmailModel();
                     objMail.Email = resultApi.Email;
                     objMail.Subject = "Cảnh báo đăng nhập";
-                    string msg = await ApiReg.SendToCustomer(objMail);
+                    await ApiReg.SendToCustomer(objMail);
                     // The server copy, with its assigned Id, is stored and then reloaded by that
                     // Id.
                     if (ProcessReg.SetRegInfo(resultApi))
@@ -255,7 +255,7 @@ namespace VnKey
 
             if (string.IsNullOrEmpty(mail) || !CheckMail.ValidateEmailAddress(mail))
             {
-                DialogResult dk = MessageBox.Show("Lỗi địa chỉ Email");
+                MessageBox.Show("Lỗi địa chỉ Email");
                 txtEmail.Focus();
                 return;
             }
@@ -368,7 +368,7 @@ namespace VnKey
             string mail = txtEmail.Text;
             if (string.IsNullOrEmpty(mail) || !CheckMail.ValidateEmailAddress(mail))
             {
-                DialogResult dk = MessageBox.Show("Lỗi địa chỉ Email");
+                MessageBox.Show("Lỗi địa chỉ Email");
                 txtEmail.Focus();
                 return;
             }
